@@ -8,7 +8,7 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using MicroFour.StrataFrame.Tools;
 using System.Web.Configuration;
-using TestWBBS;
+using TestWBBS = TestTORNELIO;
 
 /// <summary>
 /// Base page for every order page; it holds the order business object and implements ITypeResolver
