@@ -10,6 +10,7 @@ fastcgi-mono-server4 /applications=/:"$PWD/002_TestWBBS082009/src/" /socket=tcp:
 fastcgi=$!
 nginx -p "$PWD/" -e stderr -c 002_TestWBBS082009/nginx.conf &
 trap "kill $fastcgi $!" EXIT
+for i in $(seq 30); do (: > /dev/tcp/127.0.0.1/9082) 2>/dev/null && break; sleep 1; done
 if [ "$1" = test ]; then
 	dotnet test --no-build -nologo tests
 else
