@@ -13,7 +13,7 @@ using Xunit;
 /// </summary>
 public class OrdersBOTests
 {
-    internal static string[] Rows(OrdersBO bo)
+    private static string[] Rows(OrdersBO bo)
     {
         return bo.Cast<OrdersBO>().Select(o => o.or_pk + " " + o.or_cust_pk + " " + o.or_ponumber + " " + o.or_Created.ToString("s") + " " + o.or_Version).ToArray();
     }

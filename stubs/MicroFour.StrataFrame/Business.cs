@@ -88,13 +88,11 @@ namespace MicroFour.StrataFrame.Business
 		{
 			_Table = new DataTable(TableName);
 			_Table.Columns.AddRange(CreateTableSchema());
-			RequiredFields = new RequiredFieldsCollection();
 		}
 
 		protected BusinessLayer(SerializationInfo info, StreamingContext context)
 		{
 			_Table = (DataTable)info.GetValue("Table", typeof(DataTable));
-			RequiredFields = new RequiredFieldsCollection();
 		}
 
 		public virtual void GetObjectData(SerializationInfo info, StreamingContext context)
@@ -115,7 +113,7 @@ namespace MicroFour.StrataFrame.Business
 		public abstract Dictionary<String, Int32> FieldLengths { get; }
 		public abstract Dictionary<String, Int32> FieldNativeDbTypes { get; }
 		public abstract Dictionary<string, string> FieldPermissionKeys { get; }
-		public virtual RequiredFieldsCollection RequiredFields { get; set; }
+		public virtual RequiredFieldsCollection RequiredFields { get; set; } = new RequiredFieldsCollection();
 		public virtual IBusinessParentRelationship ParentRelationship { get; set; }
 		protected abstract string AllFieldNames { get; }
 		protected abstract Boolean AreCustomDescriptorsEvaluated { get; }
