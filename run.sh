@@ -5,10 +5,10 @@ set -e
 cd "$(dirname "$0")"
 dotnet build -nologo -v q
 service postgresql start
-su postgres -c "psql -q -v ON_ERROR_STOP=1" < 001_TestTORNELIO/StrataFrameSample.sql
-fastcgi-mono-server4 /applications=/:"$PWD/002_TestWBBS082009/src/" /socket=tcp:127.0.0.1:9082 &
+su postgres -c "psql -q -v ON_ERROR_STOP=1" < TestTORNELIO/StrataFrameSample.sql
+fastcgi-mono-server4 /applications=/:"$PWD/TestWBBS082009/src/" /socket=tcp:127.0.0.1:9082 &
 fastcgi=$!
-nginx -p "$PWD/" -e stderr -c 002_TestWBBS082009/nginx.conf &
+nginx -p "$PWD/" -e stderr -c TestWBBS082009/nginx.conf &
 trap "kill $fastcgi $!" EXIT
 for i in $(seq 30); do (: > /dev/tcp/127.0.0.1/9082) 2>/dev/null && break; sleep 1; done
 if [ "$1" = test ]; then
