@@ -8,7 +8,7 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using MicroFour.StrataFrame.Tools;
 using System.Web.Configuration;
-using TestWBBS = TestTORNELIO;
+using TestTORNELIO;
 
 /// <summary>
 /// Base page for every order page; it holds the order business object and implements ITypeResolver
@@ -16,9 +16,9 @@ using TestWBBS = TestTORNELIO;
 /// </summary>
 public class ApplicationBasePage : MicroFour.StrataFrame.UI.Web.BasePage, ITypeResolver
 {
-    private TestWBBS.OrdersBO _Order;
+    private OrdersBO _Order;
 
-    public TestWBBS.OrdersBO Order
+    public OrdersBO Order
     {
         get { return _Order; }
         set { _Order = value; }
