@@ -29,9 +29,6 @@ namespace WebApplication16 {
         }
 
         protected void RadScriptManager1_PreRender(object sender, EventArgs e) {
-            // Assigns a local that is never read; the handler has no effect on the page.
-            string strID;
-            strID = string.Empty;
         }
     }
 }
