@@ -244,11 +244,11 @@ namespace TestTORNELIO
 
 		#region Static Members
 
-		#region List Of Fields in Brows Grid
+		#region List Of Fields in Browse Grid
 
 		private static List<String> _AllFieldsList = new List<string>(5);
 
-		#endregion // List Of Fields in Brows Grid
+		#endregion // List Of Fields in Browse Grid
 
 		#region Field DB Types
 
@@ -305,7 +305,7 @@ namespace TestTORNELIO
 
 		#endregion // "Are Descriptors Evaluated"
 
-		#region Propert Descriptors
+		#region Property Descriptors
 
 		private static PropertyDescriptorDictionary _PropertyDescriptors = new PropertyDescriptorDictionary(10);
 
@@ -317,7 +317,7 @@ namespace TestTORNELIO
 			}
 		}
 
-		#endregion // Private Descriptors
+		#endregion // Property Descriptors
 
 		#region Static Class Mechanics
 
